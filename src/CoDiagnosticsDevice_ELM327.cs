@@ -1,0 +1,19 @@
+namespace CarAPILib
+{
+    using System;
+    using System.Diagnostics.CodeAnalysis;
+    using System.Runtime.CompilerServices;
+    using System.Runtime.InteropServices;
+    using System.Runtime.InteropServices.ComTypes;
+    
+    
+    /// <summary>
+    /// Coclass interface of the ELM327 device; new CoDiagnosticsDevice_ELM327() creates
+    /// CoDiagnosticsDevice_ELM327Class. It shares the Guid of its default interface.
+    /// </summary>
+    [ComImport()]
+    [Guid("5F110D31-A21A-450C-A86F-56D893206E4E")]
+    [CoClass(typeof(CoDiagnosticsDevice_ELM327Class))]
+    public interface CoDiagnosticsDevice_ELM327 : IDiagnosticsDevice {
+    }
+}
